@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace AddTemplateToMVC4.Models
+{
+    public interface IAdminRepository
+    {
+        void editProduct(product p);
+    }
+}
