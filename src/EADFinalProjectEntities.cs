@@ -14,7 +14,9 @@ namespace AddTemplateToMVC4.Models
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
+            modelBuilder.Entity<customer>().HasKey(c => c.uname);
+            modelBuilder.Entity<product>().HasKey(p => p.pName);
+            modelBuilder.Entity<itemList>().HasKey(i => new { i.orderId, i.pName });
         }
     
         public DbSet<customer> customers { get; set; }
