@@ -6,7 +6,7 @@ namespace AddTemplateToMVC4.Models
     {
         public void editProduct(product p)
         {
-            EADFinalProjectEntities eD = new EADFinalProjectEntities();
+            using EADFinalProjectEntities eD = new EADFinalProjectEntities();
             eD.Entry(p).State = EntityState.Modified;
             eD.SaveChanges();
         }

@@ -28,7 +28,9 @@ public class RepositoryTests
     public void CustSaveStoresTheCustomer()
     {
         new customerRepository().custSave(Customer("ann", "secret1"));
-        Assert.Equal("Lahore", new EADFinalProjectEntities().customers.Find("ann").city);
+        customer stored = new EADFinalProjectEntities().customers.Find("ann");
+        Assert.Equal("Lahore", stored.city);
+        Assert.DoesNotContain("secret1", stored.passwd);
     }
 
     [Fact]
