@@ -31,8 +31,7 @@ namespace AddTemplateToMVC4.Models
         {
             bool chk;
             using EADFinalProjectEntities eD = new EADFinalProjectEntities();
-            customer c = null;
-            c = eD.customers.Find(uname);
+            customer c = eD.customers.Find(uname);
             if (c != null)
                 {
                     chk = true;
